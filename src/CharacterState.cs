@@ -1,0 +1,8 @@
+[System.Serializable]
+public enum CharacterState {
+	Idle,
+	Walking,
+	Trotting,
+	Running,
+	Jumping,
+}
