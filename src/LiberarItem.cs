@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LiberarItem : MonoBehaviour {
+
+	public static int NivelPub;
+}
