@@ -64,11 +64,11 @@ public static class Scenes
 
 	static void InicioSwingPet() => Make("loading", Vector3.zero).AddComponent<LoadingSwing>();
 
-	// The pet room: the camera looks down on the cat from the front; the targets stand within 2
-	// units of it on the floor, the wall behind them.
+	// The pet room: the camera looks down on the cat from the front left; the targets stand within
+	// 2 units of it on the floor, the wall behind them.
 	static void Inicio()
 	{
-		Camera camera = MainCamera(new Vector3(0, 2.5f, -4), 30);
+		Camera camera = MainCamera(new Vector3(-0.7f, 2.5f, -4), 30);
 		GameObject gato = Make("gato", Vector3.zero, new Vector3(0.6f, 0.6f, 0.6f), true);
 		gato.AddComponent<Animation>();
 		IA_gato cat = gato.AddComponent<IA_gato>();
@@ -84,15 +84,16 @@ public static class Scenes
 		cat.cama = Spot("cama", 1.5f, 0, 1.5f, c => c.cama = true);
 		cat.arranhador = Spot("arranhador", -1.5f, 0, 1.5f, c => c.arranhador = true);
 		cat.inicio = Spot("inicio", 0, 0, -1, c => c.inicio = true);
-		Spot("chao", 0, -0.5f, 0, c => c.plano = true).collider.size = new Vector3(20, 1, 20);
-		Spot("planon", 2.8f, 0, -1, c => c.planon = true);
+		// The floor stops short of the left of the screen, where the status panel opens.
+		Spot("chao", 1.575f, -0.5f, 0.2f, c => c.plano = true).collider.size = new Vector3(6.85f, 1, 5.4f);
+		Spot("planon", 1.6f, 0, -1.8f, c => c.planon = true);
 		Spot("pata", 0.15f, 0, -0.35f, c => c.pata = true, 0.15f, gato.transform);
 		Spot("orelha", -0.15f, 0.35f, 0, c => c.pataorelha = true, 0.15f, gato.transform);
-		Spot("loja", 2.8f, 1.2f, 2.5f, c => c.loja = true);
-		Spot("status", -2.8f, 1.2f, 2.5f, c => c.status = true);
+		Spot("loja", 3.6f, 1.6f, 2.5f, c => c.loja = true);
+		Spot("status", 2.6f, 1.6f, 2.5f, c => c.status = true);
 
 		GameObject bolinha = Make("bolinha", Vector3.zero, new Vector3(0.2f, 0.2f, 0.2f), true);
-		bolinha.AddComponent<Rigidbody>();
+		bolinha.AddComponent<Rigidbody>().isKinematic = true;
 		bolinha.AddComponent<PegarBola>().bola = true;
 		bolinha.AddComponent<posicaoBola>();
 		bolinha.AddComponent<ColidirComBola>();

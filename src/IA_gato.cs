@@ -123,6 +123,7 @@ public virtual void  Update ()
 	{
 		bool c_true = true;
 		if (entrou == c_true)
+			if (cutucada == false)
 			if (clicoupata == false)
 				if (clicoupataorelha == false)
 					if (comer == false)

@@ -38,7 +38,7 @@ public class StantiateCeu : UnityEngine.MonoBehaviour
         {
             renderer.material.mainTexture = um;
         }
-        if (r >= 49)
+        if (r <= 49)
         {
             renderer.material.mainTexture = dois;
         }
