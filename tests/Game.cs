@@ -48,6 +48,38 @@ static class Game
 		Do("wait 0.1");
 	}
 
+	// A new run into the minigame, as the shop opens it: level 3, InicioSwingPet.
+	public static void Swing(bool keepPrefs = false)
+	{
+		NewRun(keepPrefs);
+		Scenes.Start();
+		Runner.Load(3);
+		Do("wait 0.02");
+	}
+
+	// Taps as a player does to keep the pet near the middle.
+	public static void Hover(float seconds)
+	{
+		for (float t = 0; t < seconds; t += Time.deltaTime)
+		{
+			float x = At("pet").x;
+			Do((x < -0.5f && !Click.lado) || (x > 0.5f && Click.lado) ? "click 240 300" : "wait 0.02");
+		}
+	}
+
+	// Runs frames until the minigame restarts; gives the pet's x before the last frame.
+	public static float XBeforeRestart(int frames)
+	{
+		float x = 0;
+		for (; frames > 0 && Runner.Level == "JogoSwingPet"; frames--)
+		{
+			x = At("pet").x;
+			Do("wait 0.02");
+		}
+		Assert.Equal("InicioSwingPet", Runner.Level);
+		return x;
+	}
+
 	public static void Do(params string[] commands)
 	{
 		foreach (string command in commands)
