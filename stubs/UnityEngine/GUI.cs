@@ -26,10 +26,18 @@ namespace UnityEngine
 		public static Matrix4x4 matrix = Matrix4x4.identity;
 		public static GUISkin skin;
 		// Engine side: the controls of this frame, whether a control took this frame's press, and
-		// the text field that has the keys.
+		// the text field that has the keys (a new press takes them away).
 		public static List<Control> drawn = new List<Control>();
-		public static bool taken;
-		public static Rect? focus;
+		static bool taken;
+		static Rect? focus;
+
+		internal static void NewFrame()
+		{
+			drawn.Clear();
+			taken = false;
+			if (Input.pressed)
+				focus = null;
+		}
 
 		static Control Record(string kind, Rect rect, string text)
 		{

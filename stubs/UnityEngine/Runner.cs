@@ -30,10 +30,7 @@ namespace UnityEngine
 
 		public static void Frame()
 		{
-			GUI.drawn.Clear();
-			GUI.taken = false;
-			if (Input.pressed)
-				GUI.focus = null;
+			GUI.NewFrame();
 			List<Component> all = Objects.SelectMany(o => o.components).ToList();
 			foreach (Component c in all)
 				if (started.Add(c))
