@@ -218,7 +218,7 @@ public class PetRoomTests
 	}
 
 	[Fact]
-	public void FloorTapSendsTheCatRunningThenWalkingThereUnlessPlanonCancels()
+	public void FloorTapSendsTheCatRunningThenWalkingThere()
 	{
 		Room();
 		Do("key w", "click 300 350", "wait 0.3");
@@ -226,13 +226,26 @@ public class PetRoomTests
 		Do("wait 1.7");
 		Assert.Equal("A_walk", Clip("gato"));
 		Do("wait 1");
-		Ray ray = Camera.main.ScreenPointToRay(new Vector3(300, 480 - 350));
+		Assert.True((At("gato") - FloorPoint(300, 350)).magnitude < 0.05f);
+	}
+
+	// While the floor is armed, any tap retargets the walk; planon disarms it.
+	[Fact]
+	public void PlanonCancelsTheFloorTarget()
+	{
+		Room();
+		Do("key w", "click 300 350", "tap parede", "wait 3");
+		Assert.True((At("gato") - FloorPoint(300, 350)).magnitude > 1);
+		Room();
+		Do("key w", "click 300 350", "tap planon", "tap parede", "wait 3");
+		Assert.True((At("gato") - FloorPoint(300, 350)).magnitude < 0.05f);
+	}
+
+	static Vector3 FloorPoint(float x, float y)
+	{
+		Ray ray = Camera.main.ScreenPointToRay(new Vector3(x, Screen.height - y));
 		new Plane(Vector3.up, Vector3.zero).Raycast(ray, out float distance);
-		Vector3 reached = At("gato");
-		Assert.True((reached - ray.GetPoint(distance)).magnitude < 0.05f);
-		Do("tap planon", "wait 0.5");
-		Assert.False(IA_gato.clicouplano);
-		Assert.Equal(reached, At("gato"));
+		return ray.GetPoint(distance);
 	}
 
 	[Fact]
