@@ -63,10 +63,14 @@ namespace UnityEngine
 			}
 		}
 
-		// Messages are found by name, public or not; an error in one is logged and the frame goes on.
+		// Messages are found by name, public or not, once a type; an error in one is logged and the
+		// frame goes on.
+		static Dictionary<(Type, string), MethodInfo> handlers = new Dictionary<(Type, string), MethodInfo>();
+
 		static void Send(Component c, string message, params object[] args)
 		{
-			MethodInfo method = c.GetType().GetMethod(message, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+			if (!handlers.TryGetValue((c.GetType(), message), out MethodInfo method))
+				handlers[(c.GetType(), message)] = method = c.GetType().GetMethod(message, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
 			if (method == null || method.GetParameters().Length != args.Length)
 				return;
 			try
