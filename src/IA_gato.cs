@@ -105,6 +105,7 @@ public class IA_gato : MonoBehaviour
 	public virtual void  Start ()
 	{
 		entrou = true;
+		targetPosition = transform.position;
 		speed = 0.1f;
 		//rotacao
 		relaxado = true;

@@ -63,7 +63,7 @@ public class PopAppGato : MonoBehaviour {
 			GUI.Label(new Rect(265, 340, 270, 330),"Ol *      ");
 		}
 		
-		if(popapp == true)
+		if(popapp == true && Event.current.type == EventType.Repaint)
 			popapptempo -= Time.deltaTime;
 		
 		if(popapptempo <= 0) {
@@ -122,17 +122,17 @@ public class PopAppGato : MonoBehaviour {
 
 		}
 
+			if(sair == false)
+				if(bemvindo == true && Nome_Usuario.NomeUsuario != "Anonimo")
+					if(Input.GetKeyDown(KeyCode.Escape)) 
+						bemvindo = false;
+
 			if(Input.GetKeyDown(KeyCode.Escape)) {
 				Loja.loja = false;
 				Status.status = false;
 
 				sair = true;
 		}
-
-			if(sair == false)
-				if(bemvindo == true && Nome_Usuario.NomeUsuario != "Anonimo")
-					if(Input.GetKeyDown(KeyCode.Escape)) 
-						bemvindo = false;
 
 
 		if(Status.status == true)

@@ -1,6 +1,6 @@
 /*
- * While Click.lado is true, writes 90 straight into the y component of this object's rotation
- * quaternion every frame. When lado is false it leaves the rotation alone.
+ * While Click.lado is true, turns this object to 90 degrees about y every frame, keeping its other
+ * angles. When lado is false it leaves the rotation alone.
  */
 using System;
 using UnityEngine;
@@ -17,7 +17,7 @@ public class RotacaoPet : UnityEngine.MonoBehaviour
         if (Click.lado == true)
         {
             Quaternion rotacao = transform.rotation;
-            rotacao.y = 90;
+            rotacao.eulerAngles = new Vector3(rotacao.eulerAngles.x, 90, rotacao.eulerAngles.z);
             transform.rotation = rotacao;
         }
     }

@@ -15,7 +15,7 @@ public class Status : MonoBehaviour {
 	public GUISkin vidro;
 	public GUISkin votar;
 	public GUISkin votar1;
-	public int votartempo;
+	public float votartempo;
 	
 	public bool idiomas;
 	public GUISkin bandeiraB;
@@ -46,7 +46,7 @@ public virtual void Update(){
 	
 	
 	if(votartempo>0 && PopAppGato.bemvindo==verdadeiro && Nome_Usuario.NomeUsuario!="Anonimo")
-	votartempo=(int)(votartempo-Time.deltaTime);
+	votartempo=votartempo-Time.deltaTime;
 	
 	if(votartempo<=0)
 	votartempo=35;
@@ -67,7 +67,7 @@ public virtual void OnGUI(){
 			if(votartempo>=18)
 			GUI.skin=votar;
 			
-			if(votartempo<=17)
+			if(votartempo<18)
 			GUI.skin=votar1;
 			
 				if(GUI.Button(new Rect(410,280,100,80),""))

@@ -34,6 +34,9 @@ public class PetRoomTests
 	{
 		Room("Bob");
 		Assert.Contains(GUI.drawn, c => c.kind == "Label" && c.text.StartsWith("Hello Bob,"));
+		// The rate button's skin turns from votar to votar1 after 17 of its 35 seconds.
+		Do("wait 0.4");
+		Assert.NotNull(Control("Button", "votar"));
 		Do("click " + Center(Control("Button", "bemvindoS1")));
 		Assert.Contains("OpenURL https://play.google.com/store/apps/details?id=com.example.app", Output.ToString());
 		Do("click " + Center(GUI.drawn.First(c => c.text == "-")), "wait 0.02");
@@ -192,6 +195,18 @@ public class PetRoomTests
 		Assert.True(IA_gato.sentado);
 		Assert.Equal("B_idle", Clip("gato"));
 		Assert.True((At("gato") - At("inicio")).magnitude < 0.15f);
+	}
+
+	[Fact]
+	public void CatStaysWhereTheSceneSetsItUntilSent()
+	{
+		NewRun();
+		Scenes.Start();
+		Runner.Load(1);
+		Find("gato").transform.position = new Vector3(1, 0, 1);
+		Do("key w", "wait 2");
+		Assert.Equal(new Vector3(1, 0, 1), At("gato"));
+		Assert.Equal("B_idle", Clip("gato"));
 	}
 
 	[Fact]

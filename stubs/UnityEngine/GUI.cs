@@ -73,6 +73,15 @@ namespace UnityEngine
 		}
 	}
 
+	// The event that OnGUI handles: the runner calls OnGUI once a frame, as that frame's repaint.
+	public class Event
+	{
+		public static Event current = new Event();
+		public EventType type = EventType.Repaint;
+	}
+
+	public enum EventType { Repaint }
+
 	public static class GUILayout
 	{
 		static Rect area;
