@@ -26,8 +26,7 @@ public class Cutucada : MonoBehaviour
 	}
 	public virtual void  Update ()
 	{
-		bool c_true = true;
-		if (IA_gato.deitado == c_true || IA_gato.dormindo == c_true || IA_gato.deitar == c_true || IA_gato.deitar == c_true || IA_gato.chamando == c_true || IA_gato.clicoupata == c_true || IA_gato.comer == c_true || IA_gato.chamou == c_true || IA_gato.brincarB == c_true)
+		if (IA_gato.deitado == true || IA_gato.dormindo == true || IA_gato.deitar == true || IA_gato.deitar == true || IA_gato.chamando == true || IA_gato.clicoupata == true || IA_gato.comer == true || IA_gato.chamou == true || IA_gato.brincarB == true)
 				click = true;
 			else
 				click = false;
@@ -36,10 +35,9 @@ public class Cutucada : MonoBehaviour
 	}
 	public virtual void  OnMouseOver ()
 	{
-		bool c_true = true;
 		if (PopAppGato.bemvindo == false) {
-			if (IA_gato.deitado == c_true || IA_gato.sentado == c_true || IA_gato.dormindo == c_true) {
-				if (plano == c_true)
+			if (IA_gato.deitado == true || IA_gato.sentado == true || IA_gato.dormindo == true) {
+				if (plano == true)
                     if (Input.GetButtonDown("Fire1"))
                     {
                         IA_gato.clicouplano = true;
@@ -50,27 +48,27 @@ public class Cutucada : MonoBehaviour
                     }
 			}
 			if (click == false) {
-				if (inicio == c_true)
+				if (inicio == true)
                     if (Input.GetButtonDown("Fire1"))
                         IA_gato.chamando = true;
-				if (arranhador == c_true)
+				if (arranhador == true)
                     if (Input.GetButtonDown("Fire1"))
                     {
                         IA_gato.arranhar = true;
                         IA_gato.sentado = false;
                     }
-				if (plano == c_true)
+				if (plano == true)
                     if (Input.GetButtonDown("Fire1"))
 				{
                     IA_gato.clicouplano = true;
                     
 				}
-				if (planon == c_true)
+				if (planon == true)
 					if (Input.GetButtonDown("Fire1"))
                     {
                         IA_gato.clicouplano = false;
                     }
-				if (cama == c_true)
+				if (cama == true)
                     if (Input.GetButtonDown("Fire1"))
 				{
 					IA_gato.deitar = true;
@@ -78,7 +76,7 @@ public class Cutucada : MonoBehaviour
 					IA_gato.sentado = false;
 					IA_gato.tempocutucada = 5;
 				}
-				if (prato == c_true)
+				if (prato == true)
 					if (Status.status == false)
 						if (Loja.loja == false)
 							if (IA_gato.dormindo == false)
@@ -89,7 +87,7 @@ public class Cutucada : MonoBehaviour
 									IA_gato.cInicio = false;
 									IA_gato.sentado = false;
 								}
-				if (agua == c_true)
+				if (agua == true)
 					if (Status.status == false)
 						if (Loja.loja == false)
 							if (IA_gato.dormindo == false)
@@ -101,7 +99,7 @@ public class Cutucada : MonoBehaviour
 									IA_gato.sentado = false;
 								}
                 // apertou a patinha
-                if (pata == c_true)
+                if (pata == true)
                     if (IA_gato.chamou == false)
                         if (Input.GetButtonDown("Fire1"))
                         {
@@ -111,14 +109,14 @@ public class Cutucada : MonoBehaviour
 
                 // apertou a orelha
                 if (Input.GetButtonDown("Fire1"))                            
-                    if (pataorelha == c_true)
+                    if (pataorelha == true)
 					{
 						IA_gato.clicoupataorelha = true;
                         IA_gato.tempocutucada = 1.9f;
 						Debug.Log("clicoupatinha");
 					}
 				if (Loja.loja == false)
-					if (loja == c_true)
+					if (loja == true)
                         if (Input.GetButtonDown("Fire1"))
                         {
 						Loja.loja = true;
@@ -127,7 +125,7 @@ public class Cutucada : MonoBehaviour
 						Debug.Log("clicou");
 					}
 				if (Status.status == false) {
-					if (status == c_true)
+					if (status == true)
                         if (Input.GetButtonDown("Fire1"))
                         {
 							Status.status = true;
@@ -140,7 +138,7 @@ public class Cutucada : MonoBehaviour
 				}
 			}
 			//------alerta do cachorrinho
-			if (IA_gato.chamou == c_true)
+			if (IA_gato.chamou == true)
 				{
 					if (Input.GetButtonDown("Fire1"))
 					{

@@ -122,8 +122,7 @@ public class IA_gato : MonoBehaviour
 
 public virtual void  Update ()
 	{
-		bool c_true = true;
-		if (entrou == c_true)
+		if (entrou == true)
 			if (cutucada == false)
 			if (clicoupata == false)
 				if (clicoupataorelha == false)
@@ -157,7 +156,7 @@ public virtual void  Update ()
 														if (beber == false)
 															if (arranhar == false) {
 																//------andar-----
-																if (clicouplano == c_true)
+																if (clicouplano == true)
                                                                     if (Input.GetKeyDown(KeyCode.Mouse0)) {
 																	entrou = false;
 																	smooth = 1;
@@ -205,7 +204,7 @@ public virtual void  Update ()
 																}
 															}
 																// brincarB
-				if (brincarB == c_true || brincarD == c_true)
+				if (brincarB == true || brincarD == true)
 						brincar = true;
 				else
 						brincar = false;
@@ -277,32 +276,32 @@ public virtual void  Update ()
 		
 		//--------ROTACOES-------
 		//------ROTACAO FORCADA PARA OS BOTOES-------
-		if (brincarB == c_true) {
+		if (brincarB == true) {
 			DistV = transform.position - bolinha.transform.position;
 			rotQ = Quaternion.LookRotation (DistV);
 		}
-		if (cInicio == c_true || chamando == c_true) {
+		if (cInicio == true || chamando == true) {
 			DistV = transform.position - inicio.transform.position;
 			rotQ = Quaternion.LookRotation (DistV);
 		}
-		if (arranhar == c_true) {
+		if (arranhar == true) {
 			DistV = transform.position - arranhador.transform.position;
 			rotQ = Quaternion.LookRotation (DistV);
 		}
-		if (deitar == c_true) {
+		if (deitar == true) {
 			DistV = transform.position - cama.transform.position;
 			rotQ = Quaternion.LookRotation (DistV);
 		}
-		if (comer == c_true) {
+		if (comer == true) {
 			DistV = transform.position - comidaRacao.transform.position;
 			rotQ = Quaternion.LookRotation (DistV);
 		}
-		if (beber == c_true) {
+		if (beber == true) {
 			DistV = transform.position - comidaAgua.transform.position;
 			rotQ = Quaternion.LookRotation (DistV);
 		}
 
-		if (comer == c_true || deitar == c_true || cInicio == c_true || chamando == c_true || brincarB == c_true || beber == c_true || arranhar == c_true) {
+		if (comer == true || deitar == true || cInicio == true || chamando == true || brincarB == true || beber == true || arranhar == true) {
 			float rotacao = rotQ.eulerAngles.y + 180;
 			Quaternion dir = transform.rotation;
 			Vector3 xRot = dir.eulerAngles;
@@ -312,7 +311,7 @@ public virtual void  Update ()
 		}
 		
 		//-------animacoes forcadas---------
-		if (comer == c_true && comendo == false || beber == c_true && comendo == false) {
+		if (comer == true && comendo == false || beber == true && comendo == false) {
 			if (!(DistV.x > rminF) && !(DistV.x < -rminF) && !(DistV.z > rminF) && !(DistV.z < -rminF)) {
 				
 				comendo = true;
@@ -324,7 +323,7 @@ public virtual void  Update ()
 			}
 		}
 		
-		if (deitar == c_true) {
+		if (deitar == true) {
 			
 			if(!(DistV.x > rminF) && !(DistV.x < -rminF) && !(DistV.z > rminF) && !(DistV.z < -rminF)){
 				deitado = true;
@@ -337,7 +336,7 @@ public virtual void  Update ()
 			}
 		}
 		
-		if (cInicio == c_true) {
+		if (cInicio == true) {
 			if(!(DistV.x > rminF) && !(DistV.x < -rminF) && !(DistV.z > rminF) && !(DistV.z < -rminF)){
 				cInicio = false;
 				sentado = true;
@@ -348,7 +347,7 @@ public virtual void  Update ()
 			}
 		}
 		
-		if (chamando == c_true && chamou == false || arranhar == c_true && chamou == false) {
+		if (chamando == true && chamou == false || arranhar == true && chamou == false) {
 			if(!(DistV.x > rminF) && !(DistV.x < -rminF) && !(DistV.z > rminF) && !(DistV.z < -rminF)){
 				chamando = false;
 				arranhar = false;
@@ -362,7 +361,7 @@ public virtual void  Update ()
 			}
 		}
 		
-		if (brincarB == c_true)
+		if (brincarB == true)
 			if (Bolinha.segurando == false)
 				if (play == false) {
 					if (!(DistV.x > rminF) && !(DistV.x < -rminF) && !(DistV.z > rminF) && !(DistV.z < -rminF)) {
@@ -374,8 +373,8 @@ public virtual void  Update ()
 					}
 				}
 		//brincarb na segunda parte
-		if (brincarB == c_true)
-			if (Bolinha.segurando == c_true)
+		if (brincarB == true)
+			if (Bolinha.segurando == true)
 				if (play == false) {
 					if (!(DistV.x > rmaxF) && !(DistV.x < -rmaxF) && !(DistV.z > rmaxF) && !(DistV.z < -rmaxF)) {
 						animacao = 4;
@@ -407,50 +406,50 @@ public virtual void  Update ()
 			animacao = 15; //loop
 		}	
 		
-		if (chamando == c_true) {
+		if (chamando == true) {
 			if (chamou == true) {
 				animacao = 16;
 				tempocutucada -= Time.deltaTime;
 			}
 		}
-		if (clicoupata == c_true) {
+		if (clicoupata == true) {
 			animacao = 8;
 			tempocutucada -= Time.deltaTime;
 		}
-		if (clicoupataorelha == c_true) {
+		if (clicoupataorelha == true) {
 			animacao = 7;
 			tempocutucada -= Time.deltaTime;
 			Debug.Log("clicoumesmo");
 		}
-		if (comendo == c_true) {
+		if (comendo == true) {
 			animacao = 9;
 			tempocutucada -= Time.deltaTime;
 		}
-		if (deitado == c_true) {
+		if (deitado == true) {
 			animacao = 3;
 			tempocutucada -= Time.deltaTime;
 		}
 		
-		if (dormindo == c_true) {
+		if (dormindo == true) {
 			
 			animacao = 17;
 		}
-		if (deitado == c_true)
+		if (deitado == true)
 			if (tempocutucada <= 0) {
 				dormindo = true;
 			}
 		//----------------------------------brinca
-		if (play == c_true) {
+		if (play == true) {
 			animacao = 6;
 			tempocutucada -= Time.deltaTime;
 		}
 		
-		if (play == c_true)
+		if (play == true)
 			if (tempocutucada <= 0) {
 				Bolinha.soltarbola = true;
 			}
 		
-		if (comendo == c_true)
+		if (comendo == true)
 			if (tempocutucada <= 0) {
 				comendo = false;
 				cInicio = true;
@@ -476,7 +475,7 @@ public virtual void  Update ()
 			tempocutucada = 5;
 			
 		}
-		if (sentado == c_true) {
+		if (sentado == true) {
 			animacao = 2;
 		}
 		

@@ -74,12 +74,11 @@ public class Idioma : MonoBehaviour
 	}
 
 	public virtual void  Update (){
-		bool c_true = true;
 		PlayerPrefs.SetInt("ingles", (ingles ? 1:0));
 		PlayerPrefs.SetInt("brasil", (brasil ? 1:0));
 		PlayerPrefs.SetInt("espanha", (espanha ? 1:0));
 		
-		if(brasil == c_true){
+		if(brasil == true){
 			CadeadoL1 = "Libere Chapeus";  
 			CadeadoL2 = "Vendo Videos";
 		eusou = "Eu Sou: ";
@@ -122,7 +121,7 @@ public class Idioma : MonoBehaviour
 		sIdioma = "Idioma";
 
 		}
-		if (ingles == c_true) {
+		if (ingles == true) {
 			CadeadoL1 = "Unlock Hats";  
 			CadeadoL2 = "Watching Videos";
 		eusou = "I am: ";
@@ -164,7 +163,7 @@ public class Idioma : MonoBehaviour
 		AranhaCheia = "Spider is full";
 		sIdioma = "Language";
 		}
-		if (espanha == c_true) {
+		if (espanha == true) {
 			CadeadoL1 = "Unlock Hats";  
 			CadeadoL2 = "Watching Videos";
 		eusou = "Soy: ";

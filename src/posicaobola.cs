@@ -19,9 +19,8 @@ public virtual void Start () {
 public virtual void Update(){}
 		
 public virtual void FixedUpdate () {
-		bool ag=true;
 		
-		if(IA_gato.brincarB==ag){bolainicio=false;}
+		if(IA_gato.brincarB==true){bolainicio=false;}
 		
 		if(!IA_gato.brincarB && !bolainicio){tempo-=Time.deltaTime;}
 		if(tempo<=0)

@@ -25,28 +25,26 @@ public class SistemaNick : MonoBehaviour {
 	public bool Logou=false;
 	
 	public virtual void Update(){
-		bool verdadeiro=true;
-		if(clickconexao==verdadeiro && tempoconexao>=0){tempoconexao-=Time.deltaTime;}
+		if(clickconexao==true && tempoconexao>=0){tempoconexao-=Time.deltaTime;}
 		if(tempoconexao<=0)
 			{
 			clickconexao=false;
 			tempoconexao=1;
 			}
-		if(Idioma.ingles==verdadeiro){Nome="Us";}
-		if(Idioma.brasil==verdadeiro){Nome="Br";}
-		if(Idioma.espanha==verdadeiro){Nome="Es";}
+		if(Idioma.ingles==true){Nome="Us";}
+		if(Idioma.brasil==true){Nome="Br";}
+		if(Idioma.espanha==true){Nome="Es";}
 		Senha="V_0.3,Beta";
 		
 		
 	}	
 	
 	public virtual void OnGUI(){
-	bool verdadeiro=true;
 	
 	GUI.matrix = Matrix4x4.TRS ( new Vector3(0, 0, 0), Quaternion.identity, new Vector3(Screen.width/ScalarGui.standardResolutionX, Screen.height/ScalarGui.standardResolutionY, 1));
 
 
-	if(Registrando==verdadeiro && PopAppGato.bemvindo==verdadeiro && Nome_Usuario.NomeUsuario=="Anonimo" || Registrando==verdadeiro && PopAppGato.bemvindo==verdadeiro && PopAppGato.mudarnome==verdadeiro)
+	if(Registrando==true && PopAppGato.bemvindo==true && Nome_Usuario.NomeUsuario=="Anonimo" || Registrando==true && PopAppGato.bemvindo==true && PopAppGato.mudarnome==true)
 	{
 		GUI.skin=Skin;
 		GUI.Box(new Rect(ScalarGui.standardResolutionX/2-130,ScalarGui.standardResolutionY/2+125,150,30),"");
@@ -76,7 +74,7 @@ public class SistemaNick : MonoBehaviour {
 	  
 	  //NOME
 	  GUI.skin=Xsair;
-	  if(Registrando==verdadeiro && Nome_Usuario.NomeUsuario!="Anonimo"){
+	  if(Registrando==true && Nome_Usuario.NomeUsuario!="Anonimo"){
 	  if(GUI.Button(new Rect(ScalarGui.standardResolutionX/2+150,ScalarGui.standardResolutionY/2-170,50,50),"-")){
 	  Registrando=false;
 	  PopAppGato.bemvindo=false;
@@ -84,7 +82,7 @@ public class SistemaNick : MonoBehaviour {
 	  }}
 	  
 	  
-	  if(PopAppGato.bemvindo==verdadeiro){Registrando = true;}else{Registrando = false;}
+	  if(PopAppGato.bemvindo==true){Registrando = true;}else{Registrando = false;}
 	  
 	  //MEN
 	 

@@ -35,7 +35,6 @@ public virtual void Start(){
 }	
 		
 public virtual void Update(){
-  bool verdadeiro = true; 
 		
 	PlayerPrefs.SetString("sobre",sobre);
 	
@@ -45,7 +44,7 @@ public virtual void Update(){
 	
 	
 	
-	if(votartempo>0 && PopAppGato.bemvindo==verdadeiro && Nome_Usuario.NomeUsuario!="Anonimo")
+	if(votartempo>0 && PopAppGato.bemvindo==true && Nome_Usuario.NomeUsuario!="Anonimo")
 	votartempo=votartempo-Time.deltaTime;
 	
 	if(votartempo<=0)
@@ -55,12 +54,11 @@ public virtual void Update(){
 
 public virtual void OnGUI(){
 	
-	bool verdadeiro=true;
 	
 	GUI.matrix = Matrix4x4.TRS ( new Vector3(0, 0, 0), Quaternion.identity, new Vector3(Screen.width/ScalarGui.standardResolutionX, Screen.height/ScalarGui.standardResolutionY, 1));
 	
 	
-	if(PopAppGato.bemvindo==verdadeiro && Nome_Usuario.NomeUsuario!="Anonimo"){
+	if(PopAppGato.bemvindo==true && Nome_Usuario.NomeUsuario!="Anonimo"){
 		
 	//VOTAR
 			
@@ -94,7 +92,7 @@ public virtual void OnGUI(){
 			
 			}
 			
-			if(status==verdadeiro)
+			if(status==true)
 			{
 				GUI.skin=statusN; //NOME
 				GUI.Label(new Rect(2,0,120,120),""+Idioma.nome);
@@ -110,7 +108,7 @@ public virtual void OnGUI(){
 	//ABERTO
 	
 	
-	if(status==verdadeiro)
+	if(status==true)
 	{
 		GUI.Box(new Rect(20,50,220,260),"*Status*");
 		GUI.Label(new Rect(45,60,220,260),""+Idioma.nome+Nome_Usuario.NomeUsuario);
@@ -132,19 +130,19 @@ public virtual void OnGUI(){
 		
 		}
 		
-		if(Idioma.ingles==verdadeiro){
+		if(Idioma.ingles==true){
 		GUI.skin=bandeiraI;
 		GUI.Button(new Rect(150,295,60,60),"");}
 		
-		if(Idioma.brasil==verdadeiro){
+		if(Idioma.brasil==true){
 		GUI.skin=bandeiraB;
 		GUI.Button(new Rect(150,295,60,60),"");}
 		
-		if(Idioma.espanha==verdadeiro){
+		if(Idioma.espanha==true){
 		GUI.skin=bandeiraE;
 		GUI.Button(new Rect(150,295,60,60),"");}
 		
-		if(idiomas==verdadeiro)
+		if(idiomas==true)
 		{
 
 			GUI.skin=bandeiraI;
@@ -191,7 +189,7 @@ public virtual void OnGUI(){
 	  
 }	
 		
-		if(PopAppGato.bemvindo==verdadeiro  && Nome_Usuario.NomeUsuario=="Anonimo")
+		if(PopAppGato.bemvindo==true  && Nome_Usuario.NomeUsuario=="Anonimo")
 		{
 							
 					GUI.skin=bandeiraI;
